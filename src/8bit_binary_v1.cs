@@ -10,7 +10,7 @@ internal sealed class _SmallBasicProgram
     {
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
         TextWindow.WriteLine("Input the number you wish to convert to a 8bit binary value");
-        while ((true == true)) {
+        while (true) {
             number = TextWindow.ReadNumber();
             TextWindow.WriteLine(number);
             ognumber = number;
