@@ -76,7 +76,7 @@ internal sealed class _SmallBasicProgram
                 TextWindow.WriteLine("Input a new number if you wish to covert another");
             }
             else {
-                TextWindow.WriteLine("Oh dear that number won\'t fit a 8bit binary value try a smaller number smaller than 255");
+                TextWindow.WriteLine("Oh dear that number won't fit a 8bit binary value try a smaller number smaller than 255");
             }
         }
     }
